@@ -9,6 +9,8 @@ namespace VINProjekt
     /// </summary>
     public class Order
     {
+        public const int NumberOfOrderValues = 4;
+
         private int[] ord;
 
         public int[] Ord { get { return ord; } set { ord = value; } }
