@@ -601,7 +601,8 @@ namespace VINProjekt
 
                 XMLserial<Alphabet> xml = new XMLserial<Alphabet>();
                 // The file name is the alphabet's Name under .\Alphabets.
-                xml.Save(".\\Alphabets\\" + fa.Alphab.Name + ".xml", fa.Alphab);
+                fa.Alphab.FilePath = ".\\Alphabets\\" + fa.Alphab.Name + ".xml";
+                xml.Save(fa.Alphab.FilePath, fa.Alphab);
             }
         }
 
