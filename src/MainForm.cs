@@ -397,7 +397,7 @@ namespace VINProjekt
 
             // A single segment without an End has no cells to walk yet.
             if (fillOrder.Count == 1)
-                if (fillOrder[0].End.IsEmpty)
+                if (fillOrder[0].IsEndEmpty)
                     return;
 
             int count = fillOrder.Count;
@@ -504,7 +504,6 @@ namespace VINProjekt
                 countY.Value = cY;
 
                 fillOrder = pf.FillOrder;
-                treePass1.SelectedItem = fillOrder;
 
                 if (pf.Q != null)
                 {
