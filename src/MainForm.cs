@@ -513,6 +513,13 @@ namespace VINProjekt
                 }
                 size = pf.Size;
 
+                // Needs cX, cY and size from the file, which are all assigned above.
+                // It comes before SelectedIndex below, whose handler may draw the result.
+                createGraphics();
+
+                previewBox.Image = b;
+                previewBox.Size = b.Size;
+
                 (listBoxChooseMethod.Items[0] as MethodLinear).Number = pf.MethodSettings[0];
                 (listBoxChooseMethod.Items[0] as MethodLinear).Step = (uint)pf.MethodSettings[1];
                 (listBoxChooseMethod.Items[1] as MethodQuadratic).Number = pf.MethodSettings[2];
@@ -524,12 +531,6 @@ namespace VINProjekt
                 listBoxChooseMethod.SelectedIndex = pf.SelectedMethod;
 
 
-
-                // Needs cX, cY and size from the file, which are all assigned above.
-                createGraphics();
-
-                previewBox.Image = b;
-                previewBox.Size = b.Size;
 
                 previewMode2.Checked = true;
                 drawFillOrder();
