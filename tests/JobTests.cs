@@ -199,7 +199,7 @@ namespace VINProjekt.Tests
             alphabets.SelectedIndex = 0;
             Ui.Answer("Cancel");
             Ui.Find<Button>(f, "buttonDeleteAlphabet").PerformClick();
-            Assert.Equal(1, alphabets.Items.Count);
+            Assert.Single(alphabets.Items);
 
             Ui.Answer("OK");
             Ui.Find<Button>(f, "buttonDeleteAlphabet").PerformClick();
