@@ -79,6 +79,8 @@ namespace VINProjekt
                     retImg = new Bitmap(size, size);
                     Graphics g = Graphics.FromImage(retImg);
                     g.DrawImage(img, 0, 0, size, size);
+                    g.Dispose();
+                    img.Dispose();
                 }
                 else
                 {
@@ -99,6 +101,8 @@ namespace VINProjekt
                     retImg = new Bitmap(size, size);
                     Graphics g = Graphics.FromImage(retImg);
                     g.DrawImage(img, 0, 0, size, size);
+                    g.Dispose();
+                    img.Dispose();
                 }
                 else
                 {

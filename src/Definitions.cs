@@ -74,6 +74,7 @@ namespace VINProjekt
                 Point p1 = new Point((start.X * size) + (size / 2), (start.Y * size) + (size / 2));
                 Point p2 = new Point((end.X * size) + (size / 2), (end.Y * size) + (size / 2));
                 g.DrawLine(p, p1, p2);
+                p.Dispose();
             }
             else
             {
@@ -84,6 +85,7 @@ namespace VINProjekt
                 Point p1 = new Point((start.X * size) + (size / 2), (start.Y * size) + (size / 2));
                 Point p2 = new Point((end.X * size) + (size / 2), (end.Y * size) + (size / 2));
                 g.DrawLine(p, p1, p2);
+                p.Dispose();
             }
         }
         

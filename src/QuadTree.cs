@@ -184,8 +184,8 @@ namespace VINProjekt
         {
             // Width minus one keeps the 1-pixel outline inside the cell. A 50-wide cell at x 0
             // draws from 0 to 49.
-            g.FillRectangle(new SolidBrush(Color.White), dimensions.X, dimensions.Y, dimensions.Width - 1, dimensions.Height - 1);
-            g.DrawRectangle(new Pen(Color.Black, 1), dimensions.X, dimensions.Y, dimensions.Width - 1, dimensions.Height - 1);
+            g.FillRectangle(Brushes.White, dimensions.X, dimensions.Y, dimensions.Width - 1, dimensions.Height - 1);
+            g.DrawRectangle(Pens.Black, dimensions.X, dimensions.Y, dimensions.Width - 1, dimensions.Height - 1);
             if (recursive)
             {
                 if (northWest != null)
@@ -225,6 +225,7 @@ namespace VINProjekt
                 if (image != null)
                 {
                     g.DrawImage(image, dimensions.X, dimensions.Y, dimensions.Width, dimensions.Height);
+                    image.Dispose();
                     if (p != null)
                         p.PerformStep();
                 }
@@ -247,12 +248,13 @@ namespace VINProjekt
                             if (image != null)
                             {
                                 g.DrawImage(image, northWest.dimensions.X, northWest.dimensions.Y, northWest.dimensions.Width, northWest.dimensions.Height);
+                                image.Dispose();
                                 if (p != null)
                                     p.PerformStep();
                             }
                         }
                         else{
-                            northWest.draw(g, order,m,a);
+                            northWest.draw(g, order,m,a,p);
                         }
                         break;
                     case 1:
@@ -264,13 +266,14 @@ namespace VINProjekt
                             if (image != null)
                             {
                                 g.DrawImage(image, northEast.dimensions.X, northEast.dimensions.Y, northEast.dimensions.Width, northEast.dimensions.Height);
+                                image.Dispose();
                                 if (p != null)
                                     p.PerformStep();
                             }
                         }
                         else
                         {
-                            northEast.draw(g, order,m,a);
+                            northEast.draw(g, order,m,a,p);
                         }
                         break;
                     case 2:
@@ -282,13 +285,14 @@ namespace VINProjekt
                             if (image != null)
                             {
                                 g.DrawImage(image, southWest.dimensions.X, southWest.dimensions.Y, southWest.dimensions.Width, southWest.dimensions.Height);
+                                image.Dispose();
                                 if (p != null)
                                     p.PerformStep();
                             }
                         }
                         else
                         {
-                            southWest.draw(g, order,m,a);
+                            southWest.draw(g, order,m,a,p);
                         }
                         break;
                     case 3:
@@ -300,13 +304,14 @@ namespace VINProjekt
                                 if (image != null)
                                 {
                                     g.DrawImage(image, southEast.dimensions.X, southEast.dimensions.Y, southEast.dimensions.Width, southEast.dimensions.Height);
+                                    image.Dispose();
                                     if (p != null)
                                         p.PerformStep();
                                 }
                             }
                             else
                             {
-                                southEast.draw(g, order, m, a);
+                                southEast.draw(g, order, m, a, p);
                             }
                         }
                         break;

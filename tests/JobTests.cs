@@ -150,10 +150,24 @@ namespace VINProjekt.Tests
             Ui.Mode(f, 3);
             Assert.Equal(Color.White.ToArgb(), Ui.Pixel(f, 40, 5).ToArgb());
 
+            // The path ends in the top-left cell (0, 0).
             Ui.Mode(f, 2);
+            Ui.Click(f, MouseButtons.Right, 5, 5);
             Ui.Click(f, MouseButtons.Left, 70, 5);
+            Ui.Click(f, MouseButtons.Left, 5, 5);
             Ui.Mode(f, 3);
-            Assert.Equal(new[] { Green, Blue, Red }, new[] { Ui.Pixel(f, 5, 5), Ui.Pixel(f, 40, 5), Ui.Pixel(f, 70, 5) });
+            Assert.Equal(new[] { Green, Blue, Red }, new[] { Ui.Pixel(f, 70, 5), Ui.Pixel(f, 40, 5), Ui.Pixel(f, 5, 5) });
+
+            // A 64 px cell split twice: all seven cells step the progress bar, out of nine nodes.
+            Ui.Answer("OK");
+            Ui.Generate(f, 1, 1, 1);
+            Ui.Mode(f, 1);
+            Ui.Click(f, MouseButtons.Left, 5, 5);
+            Ui.Click(f, MouseButtons.Left, 5, 5);
+            ProgressBar progress = Ui.Find<ProgressBar>(f, "progressBarResult");
+            progress.Step = 1;
+            Ui.Mode(f, 3);
+            Assert.Equal(new[] { 7, 9 }, new[] { progress.Value, progress.Maximum });
         }
 
         [Fact]
