@@ -140,7 +140,12 @@ namespace VINProjekt
         private void createGraphics()
         {
             // The bitmap covers the whole grid. For example, 4 x 3 cells of 128 give 512 x 384
-            // pixels. cX, cY and size must be set before this call.
+            // pixels. cX, cY and size must be set before this call. The previous bitmap and its
+            // Graphics are released first.
+            if (g != null)
+                g.Dispose();
+            if (b != null)
+                b.Dispose();
             b = new Bitmap((int)cX * size, (int)cY * size);
             g = Graphics.FromImage(b);
 

@@ -54,8 +54,11 @@ namespace VINProjekt.Tests
             Ui.Answer("Cancel");
             Ui.Generate(f, 1, 1, 0);
             Assert.Single(Ui.Field<List<FillLine>>(f, "fillOrder"));
+            Image old = Ui.Find<PictureBox>(f, "previewBox").Image;
             Ui.Answer("OK");
             Ui.Generate(f, 1, 1, 0);
+            // The replaced bitmap is released.
+            Assert.Throws<ArgumentException>(() => old.Width);
             Assert.Empty(Ui.Field<List<FillLine>>(f, "fillOrder"));
             Assert.Single(Ui.Field<QuadTree[]>(f, "q"));
         }
