@@ -532,7 +532,10 @@ namespace VINProjekt
                 (listBoxChooseMethod.Items[2] as MethodFibo).First = pf.MethodSettings[4];
                 (listBoxChooseMethod.Items[2] as MethodFibo).Second = pf.MethodSettings[5];
                 // Set after the method settings so that the SelectedIndexChanged handler fills the
-                // number boxes with the loaded values.
+                // number boxes with the loaded values. An unchanged index raises no event, so the
+                // handler is called here.
+                if (listBoxChooseMethod.SelectedIndex == pf.SelectedMethod)
+                    listBoxChooseMethod_SelectedIndexChanged(sender, e);
                 listBoxChooseMethod.SelectedIndex = pf.SelectedMethod;
 
 

@@ -278,6 +278,9 @@ namespace VINProjekt.Tests
             f = new MainForm();
             f.Show();
             Ui.Mode(f, 3);
+            // The same method selected before, with another step: the loaded step is shown.
+            Ui.Find<ListBox>(f, "listBoxChooseMethod").SelectedIndex = 1;
+            Ui.Find<NumericUpDown>(f, "methodNumTwo").Value = 3;
             Ui.Answer("Open", file);
             Ui.Menu(f, "openProjectToolStripMenuItem");
             Assert.True(Ui.Find<RadioButton>(f, "previewMode2").Checked);
@@ -285,6 +288,7 @@ namespace VINProjekt.Tests
             Assert.Equal(new Point(1, 0), Ui.Field<List<FillLine>>(f, "fillOrder").Single().End);
             Assert.Same(Ui.Field<QuadTree[]>(f, "q")[0], Ui.Field<QuadTree[]>(f, "q")[0].NorthWest.Parent);
             Assert.Equal(1, Ui.Find<ListBox>(f, "listBoxChooseMethod").SelectedIndex);
+            Assert.Equal(1, Ui.Find<NumericUpDown>(f, "methodNumTwo").Value);
 
             Ui.Mode(f, 3);
             // Squares 1, 4, 9, 16 in the quarters, 25 in the second cell, over four images.
