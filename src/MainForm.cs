@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
@@ -595,8 +596,10 @@ namespace VINProjekt
             save.RestoreDirectory = true;
             save.OverwritePrompt = true;
 
+            // The format follows the chosen filter: 1 Bitmap, 2 JPEG, 3 PNG.
+            ImageFormat[] formats = { ImageFormat.Bmp, ImageFormat.Jpeg, ImageFormat.Png };
             if (save.ShowDialog() == DialogResult.OK)
-                b.Save(save.FileName);
+                b.Save(save.FileName, formats[save.FilterIndex - 1]);
         }
 
         private void buttonNewAlphabet_Click(object sender, EventArgs e)

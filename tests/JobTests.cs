@@ -301,7 +301,7 @@ namespace VINProjekt.Tests
             MainForm f = Ui.Start();
             Ui.Menu(f, "exportImageToolStripMenuItem");
             Ui.Generate(f, 2, 1, 0);
-            string file = Path.GetFullPath("obraz.png");
+            string file = Path.GetFullPath("obraz.bmp");
             Ui.Answer("Save", file);
             Ui.Menu(f, "exportImageToolStripMenuItem");
             using (Bitmap saved = new Bitmap(file))
