@@ -18,13 +18,13 @@ namespace VINProjekt
         public Order()
         {
             // A new Order holds four zeros and prints "SZ-SZ-SZ-SZ".
-            ord = new int[4];
+            ord = new int[NumberOfOrderValues];
         }
 
         public override string ToString()
         {
             string res = "";
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < NumberOfOrderValues; i++)
             {
                 switch (ord[i])
                 {
