@@ -147,7 +147,7 @@ namespace VINProjekt
                 g.Dispose();
             if (b != null)
                 b.Dispose();
-            b = new Bitmap((int)cX * size, (int)cY * size);
+            b = new Bitmap(cX * size, cY * size);
             g = Graphics.FromImage(b);
 
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
@@ -361,8 +361,7 @@ namespace VINProjekt
             }
 
             Method selectedMethod;
-            int sMetSel = listBoxChooseMethod.SelectedIndex;
-            switch (sMetSel)
+            switch (listBoxChooseMethod.SelectedIndex)
             {
                 case 0:
                     selectedMethod = new MethodLinear(listBoxChooseMethod.SelectedItem as MethodLinear);
@@ -413,11 +412,11 @@ namespace VINProjekt
 
             // The maximum is the total Count of all trees, because the path may pass through every
             // cell.
-            int y = 0;
-            foreach (QuadTree x in q)
-                y += x.Count;
+            int total = 0;
+            foreach (QuadTree tree in q)
+                total += tree.Count;
 
-            progressBarResult.Maximum = y;
+            progressBarResult.Maximum = total;
 
             // Each real line is drawn cell by cell. A non-real line draws nothing, unless it is
             // the last one, in which case only its End cell is drawn.
@@ -514,8 +513,8 @@ namespace VINProjekt
                 if (pf.Q != null)
                 {
                     q = pf.Q;
-                    foreach (QuadTree x in q)
-                        x.updateParent();
+                    foreach (QuadTree tree in q)
+                        tree.updateParent();
                 }
                 size = pf.Size;
 
