@@ -12,13 +12,13 @@ namespace VINProjekt
         /// </summary>
         public bool Save(string xmlPath, T t)
         {
-            XmlSerializer S = new XmlSerializer(typeof(T));
+            XmlSerializer serializer = new XmlSerializer(typeof(T));
             // priprava za pisanje 
             XmlTextWriter writer = new XmlTextWriter(xmlPath, System.Text.Encoding.UTF8);
             try
             {
                 // dejansko serializiranje/upisovanje 
-                S.Serialize(writer, t);
+                serializer.Serialize(writer, t);
             }
             catch (InvalidOperationException)
             {
@@ -32,8 +32,8 @@ namespace VINProjekt
         }
         public T Load(String xmlPath)
         {
-            XmlSerializer S = new XmlSerializer(typeof(T));
-            T object1 = default(T);
+            XmlSerializer serializer = new XmlSerializer(typeof(T));
+            T result = default(T);
             // priprava za branje 
             XmlTextReader reader = new XmlTextReader(xmlPath);
             // References to external entities or DTDs in the file are not fetched while reading.
@@ -43,16 +43,16 @@ namespace VINProjekt
             try
             {
                 // branje/deserializacija iz XML 
-                object1 = (T)S.Deserialize(reader);
+                result = (T)serializer.Deserialize(reader);
             }
             catch (InvalidOperationException)
             {
                 // nekaj ni bilo kakor bi moralo biti 
-                return object1;
+                return result;
             }
             finally { reader.Close(); }
             // vse je šlo kot v sili 
-            return object1;
+            return result;
         }
     }
 }
