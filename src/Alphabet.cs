@@ -44,18 +44,13 @@ namespace VINProjekt
             //ak cesta nie je nastavena alebo neexistuje vratime null
             if (!Directory.Exists(folderPaths[index])) return null;
 
-            //ziskame pole vsetkych suboroch so spravnym formatom v adresari
-            String[] files1 = Directory.GetFiles(folderPaths[index], "*.jpg", SearchOption.TopDirectoryOnly);
-            String[] files2 = Directory.GetFiles(folderPaths[index], "*.bmp", SearchOption.TopDirectoryOnly);
-            String[] files3 = Directory.GetFiles(folderPaths[index], "*.png", SearchOption.TopDirectoryOnly);
-            String[] files4 = Directory.GetFiles(folderPaths[index], "*.gif", SearchOption.TopDirectoryOnly);
-
             //pole ciest ku vsetkym suborom
             List<String> files = new List<string>();
-            files.AddRange(files1);
-            files.AddRange(files2);
-            files.AddRange(files3);
-            files.AddRange(files4);
+            //ziskame pole vsetkych suboroch so spravnym formatom v adresari
+            files.AddRange(Directory.GetFiles(folderPaths[index], "*.jpg", SearchOption.TopDirectoryOnly));
+            files.AddRange(Directory.GetFiles(folderPaths[index], "*.bmp", SearchOption.TopDirectoryOnly));
+            files.AddRange(Directory.GetFiles(folderPaths[index], "*.png", SearchOption.TopDirectoryOnly));
+            files.AddRange(Directory.GetFiles(folderPaths[index], "*.gif", SearchOption.TopDirectoryOnly));
 
             //usporiadanie podla abecedy
             files.Sort();
@@ -142,18 +137,13 @@ namespace VINProjekt
             //ak cesta nie je nastavena alebo neexistuje vratime -1
             if (!Directory.Exists(folderPaths[index])) return -1;
 
-            //ziskame pole vsetkych suboroch so spravnym formatom v adresari
-            String[] files1 = Directory.GetFiles(folderPaths[index], "*.jpg", SearchOption.TopDirectoryOnly);
-            String[] files2 = Directory.GetFiles(folderPaths[index], "*.bmp", SearchOption.TopDirectoryOnly);
-            String[] files3 = Directory.GetFiles(folderPaths[index], "*.png", SearchOption.TopDirectoryOnly);
-            String[] files4 = Directory.GetFiles(folderPaths[index], "*.gif", SearchOption.TopDirectoryOnly);
-
             //pole ciest ku vsetkym suborom
             List<String> files = new List<string>();
-            files.AddRange(files1);
-            files.AddRange(files2);
-            files.AddRange(files3);
-            files.AddRange(files4);
+            //ziskame pole vsetkych suboroch so spravnym formatom v adresari
+            files.AddRange(Directory.GetFiles(folderPaths[index], "*.jpg", SearchOption.TopDirectoryOnly));
+            files.AddRange(Directory.GetFiles(folderPaths[index], "*.bmp", SearchOption.TopDirectoryOnly));
+            files.AddRange(Directory.GetFiles(folderPaths[index], "*.png", SearchOption.TopDirectoryOnly));
+            files.AddRange(Directory.GetFiles(folderPaths[index], "*.gif", SearchOption.TopDirectoryOnly));
 
             //usporiadanie podla abecedy
             files.Sort();
