@@ -411,6 +411,7 @@ namespace VINProjekt
             // 
             // treePass1
             // 
+            this.treePass1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.treePass1.FormattingEnabled = true;
             this.treePass1.Location = new System.Drawing.Point(12, 18);
             this.treePass1.Name = "treePass1";

@@ -120,6 +120,12 @@ namespace VINProjekt.Tests
             ComboBox orders = Ui.Find<ComboBox>(f, "treePass1");
             orders.SelectedItem = orders.Items.Cast<Order>().First(o => o.ToString() == "JV-JZ-SV-SZ");
             Assert.Equal(new[] { Red, Yellow, Blue, Green }, new[] { Ui.Pixel(f, 8, 8), Ui.Pixel(f, 24, 8), Ui.Pixel(f, 8, 24), Ui.Pixel(f, 24, 24) });
+
+            // Enter in the box (Mono's editable combo box takes keys in its own text box) keeps the order.
+            Ui.Protected(Ui.Field<TextBox>(orders, "textbox_ctrl") ?? (Control)orders, "OnKeyPress", new KeyPressEventArgs('\r'));
+            Ui.Mode(f, 2);
+            Ui.Mode(f, 3);
+            Assert.Equal(new[] { Red, Yellow, Blue, Green }, new[] { Ui.Pixel(f, 8, 8), Ui.Pixel(f, 24, 8), Ui.Pixel(f, 8, 24), Ui.Pixel(f, 24, 24) });
         }
 
         [Fact]
